@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 StoredProcedures.GetAuthors();
 Console.WriteLine(UserDefinedFunctions.AddTwo(2, 3));
 
-SqlConnection connection = new SqlConnection("context connection=true");
+SqlConnection connection = new SqlConnection("server=.;database=pubs;integrated security=sspi");
 SqlCommand command = new SqlCommand("select thepoint from pointtab", connection);
 connection.Open();
 SqlDataReader reader = command.ExecuteReader();
